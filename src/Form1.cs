@@ -13,12 +13,6 @@ namespace HRP
 	/// </summary>
 	public class Form1 : Form
 	{
-		/// <summary>
-		/// CLSID of the Shell.Application COM object, created late-bound so no fixed interop
-		/// version is needed.
-		/// </summary>
-		private const string ShellClsid = "13709620-C279-11CE-A49E-444553540000";
-
 		private int detailRateIdx;
 		private int detailTitleIdx;
 		private System.ComponentModel.IContainer components;
@@ -97,7 +91,7 @@ namespace HRP
 
 		private static Shell32.Shell CreateShell()
 		{
-			return (Shell32.Shell)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid(ShellClsid)));
+			return new Shell32.Shell();
 		}
 
 		private void Form1_Load(object sender, EventArgs e)
