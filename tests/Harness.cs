@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using HRP.Properties;
@@ -25,7 +26,7 @@ namespace HRP.Tests
 
 		public void Dispose()
 		{
-			foreach (Form form in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 			{
 				form.Dispose();
 			}
