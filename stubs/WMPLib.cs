@@ -15,8 +15,6 @@ namespace WMPLib
 
 	public class WindowsMediaPlayer
 	{
-		private string url = "";
-
 		public WMPSettings settings { get; } = new WMPSettings();
 		public WMPControls controls { get; } = new WMPControls();
 		public WMPMedia currentMedia { get; private set; }
@@ -36,10 +34,9 @@ namespace WMPLib
 
 		public string URL
 		{
-			get { return url; }
+			get { return currentMedia == null ? "" : currentMedia.sourceURL; }
 			set
 			{
-				url = value;
 				currentMedia = new WMPMedia(value);
 				controls.media = currentMedia;
 				controls.currentPosition = 0;
