@@ -76,11 +76,11 @@ namespace HRP
 				{
 					addFolder(settings.folders[i]);
 				}
-				// A saved index of -1 means nothing was selected; it is only valid while the saved
-				// folder list loads in the same order.
+				// A saved index of -1 means nothing was selected; the saved folder is found again by
+				// its path, since folders that no longer exist were skipped.
 				if (settings.nowFolder >= 0)
 				{
-					folderListControl.SelectedIndex = settings.nowFolder;
+					folderListControl.SelectedIndex = folderList.IndexOf(settings.folders[settings.nowFolder]);
 				}
 			}
 			catch
