@@ -44,7 +44,7 @@ namespace HRP
 		private WMPLib.WindowsMediaPlayer player = new WMPLib.WindowsMediaPlayerClass();
 		private StringCollection playList = new StringCollection();
 		private StringCollection folderList = new StringCollection();
-		private bool playflag = true;
+		private bool playflag = false;
 		private string prevUrl = "";
 		private List<string> pathList = new List<string>();
 		private HRP.Properties.Settings settings = HRP.Properties.Settings.Default;

@@ -94,7 +94,6 @@ namespace HRP.Tests
 			using (Form1 form = Start(Folder("pause", 5, ("Paused song", 0))))
 			{
 				Click(form, "playb");
-				Click(form, "playb");
 				Assert.Equal("フォルダを選択してください。", Status(form));
 				Choose(form, 0);
 				Click(form, "playb");
