@@ -191,8 +191,7 @@ namespace HRP
 
 		private void addFiles(List<string> listToAdd, string folder, string condition)
 		{
-			List<string> files = new List<string>(Directory.GetFiles(folder, condition, SearchOption.AllDirectories));
-			listToAdd.AddRange(files);
+			listToAdd.AddRange(Directory.GetFiles(folder, condition, SearchOption.AllDirectories));
 		}
 
 		private void addFolder(string f)
@@ -490,10 +489,9 @@ namespace HRP
 			playflag = true;
 			playb.Image = HRP.Properties.Resources.brk;
 			status.Text = "";
-			Shell32.Shell shell = CreateShell();
 			string directory = Path.GetDirectoryName(url);
 			string fileName = Path.GetFileName(url);
-			Shell32.Folder shellFolder = shell.NameSpace(directory);
+			Shell32.Folder shellFolder = CreateShell().NameSpace(directory);
 			Shell32.FolderItem item = shellFolder.ParseName(fileName);
 			string titleText;
 			if (detailTitleIdx < 0)
